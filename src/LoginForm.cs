@@ -219,7 +219,7 @@ namespace AlleTo{
 		string soft="";
 		string auth="";
 		const string regPath="SOFTWARE\\AlleTo";
-		static string runPath="C:\\Program Files\\GalriNor\\AlleTo\\";
+		static string runPath=Environment.GetEnvironmentVariable("ALLETO_RUNPATH")??"C:\\Program Files\\GalriNor\\AlleTo\\";
 		List<RDPClient> rdpcList=new GetRDPMsg().ReadRDPMsg();
 		public bool ispass=true;
 		public bool isShare=false;

@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+namespace AlleTo{
+	static class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new LoginForm());
+		}
+	}
+}
