@@ -184,6 +184,7 @@ namespace AlleTo
 			this.cbb_ip.TabIndex = 0;
 			this.cbb_ip.Text = "127.0.0.1:3388";
 			this.cbb_ip.SelectedIndexChanged += new System.EventHandler(this.cbb_ip_SelectedIndexChanged);
+			this.cbb_ip.TextChanged += new System.EventHandler(this.cbb_ip_TextChanged);
 			this.cbb_ip.Enter += new System.EventHandler(this.cbb_ip_Enter);
 			this.cbb_ip.Leave += new System.EventHandler(this.cbb_ip_Leave);
 			// 

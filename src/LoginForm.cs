@@ -376,7 +376,7 @@ namespace AlleTo{
         {
             foreach (var item in rdpcList)
             {
-                if (item.ip.IndexOf(ip) > 0) return item;
+                if (item.ip.IndexOf(ip) == 0) return item;
             }
             return null;
         }
