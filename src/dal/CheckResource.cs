@@ -11,7 +11,7 @@ namespace AlleTo.dal{
 		{
 			Assembly exe=Assembly.GetExecutingAssembly();
 			foreach(string name in new[]{"Interop.IWshRuntimeLibrary.dll","AxInterop.MSTSCLib.dll"}){
-				string path=AppDomain.CurrentDomain.BaseDirectory+name;
+				string path=Path.Combine(AppDomain.CurrentDomain.BaseDirectory,name);
 				if(File.Exists(path)) continue;
 				using(Stream res=exe.GetManifestResourceStream(name))
 				using(FileStream file=File.Create(path)){

@@ -8,7 +8,7 @@ namespace AlleTo.dal{
 		/// </summary>
 		public void RecordError(string msg)
 		{
-			File.AppendAllText(AppDomain.CurrentDomain.BaseDirectory+"error.log",DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ")+msg+Environment.NewLine);
+			File.AppendAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,"error.log"),DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ")+msg+Environment.NewLine);
 		}
 	}
 }
