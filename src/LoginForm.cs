@@ -317,7 +317,11 @@ namespace AlleTo{
 				com.getRegKey(regPath,"IsSetup").ToString();
 			}catch{
 				com.setRegKey(regPath,"IsSetup","true");
-				new WebClient().DownloadString("http://www.vendor.example/Api/SetupCount?type=AlleTo&agent="+auth);
+				try{
+					new WebClient().DownloadString("http://www.vendor.example/Api/SetupCount?type=AlleTo&agent="+auth);
+				}catch(Exception ex){
+					errorMsg.RecordError("安装统计=>"+ex.Message);
+				}
 			}
 		}
 		string GetScreeModes()

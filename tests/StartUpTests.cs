@@ -79,6 +79,20 @@ public class StartUpTests
 		Directory.Delete(dir, true);
 	}
 
+	[Fact]
+	public void FirstStartOpensWhenTheSetupCountFails()
+	{
+		App.ClearServers();
+		using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(App.RegPath, true)) key.DeleteValue("IsSetup");
+		WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", FreePort());
+		try {
+			App.Login().Dispose();
+			Assert.Equal("true", new AlleTo.dal.Com().getRegKey(App.RegPath, "IsSetup"));
+		} finally {
+			WebRequest.DefaultWebProxy = null;
+		}
+	}
+
 	static bool Listening(int port)
 	{
 		try {
