@@ -121,6 +121,7 @@ namespace AlleTo{
 		{
 			// The index matches rdpcList because that list is the combo box's DataSource.
 			int idx=cbb_ip.SelectedIndex;
+			if(idx<0) return;
 			txt_user.Text=rdpcList[idx].user;
 			txt_pass.Text=rdpcList[idx].pass;
 		}
@@ -380,7 +381,7 @@ namespace AlleTo{
         {
             foreach (var item in rdpcList)
             {
-                if (item.ip.IndexOf(ip) == 0) return item;
+                if (ip != "" && item.ip.IndexOf(ip) == 0) return item;
             }
             return null;
         }

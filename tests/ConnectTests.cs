@@ -85,6 +85,8 @@ public class ConnectTests
 			Assert.Equal(new[] { "administrator", "" }, new[] { user.Text, pass.Text });
 			ip.SelectedIndex = 1;
 			Assert.Equal(new[] { "nine", "p19" }, new[] { user.Text, pass.Text });
+			ip.Text = "";
+			Assert.Equal(new[] { "", "administrator", "" }, new[] { ip.Text, user.Text, pass.Text });
 		} finally {
 			CloseAll();
 		}
