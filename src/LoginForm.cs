@@ -77,6 +77,7 @@ namespace AlleTo{
 			// The form has no border, so a one-pixel frame is drawn. Width-1 and Height-1 keep the
 			// right and bottom edges visible.
 			g.DrawRectangle(pen,0,0,this.Width-1,this.Height-1);
+			pen.Dispose();
 		}
 		private void btn_conn_Click(object sender, EventArgs e)
 		{
@@ -238,7 +239,7 @@ namespace AlleTo{
 			queryT.Start();
 			Boolean isConn=new TestNet().TestServer(rdpc.ip,rdpc.port);
 			Invoke(new Action(()=>CalteTix.loadingClose()));
-			queryT.Abort();
+			queryT.Join();
 			if(!isConn){
 				MessageBox.Show("远程服务器连接失败\r\n1)请检查服务器IP是否正确\r\n2)请检查服务器端口是否正确\r\n3)请联系服务器托管方","提示:",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return;
