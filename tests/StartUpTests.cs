@@ -82,14 +82,15 @@ public class StartUpTests
 	[Fact]
 	public void FirstStartOpensWhenTheSetupCountFails()
 	{
-		App.ClearServers();
+		App.ClearServers(); // runs App's set-up, which writes IsSetup, before the value is deleted
 		using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(App.RegPath, true)) key.DeleteValue("IsSetup");
+		IWebProxy proxy = WebRequest.DefaultWebProxy;
 		WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", FreePort());
 		try {
 			App.Login().Dispose();
 			Assert.Equal("true", new AlleTo.dal.Com().getRegKey(App.RegPath, "IsSetup"));
 		} finally {
-			WebRequest.DefaultWebProxy = null;
+			WebRequest.DefaultWebProxy = proxy;
 		}
 	}
 
