@@ -139,7 +139,7 @@ namespace AlleTo{
 			if(isShare){
 				isShare=false;
 			}else{
-				int resType =CalteTix.rdpMessageShow("共享本机硬盘会有安全风险,请问您确定要共享硬盘吗?","安全提示:","我已了解",0);
+				int resType =Dialogs.rdpMessageShow("共享本机硬盘会有安全风险,请问您确定要共享硬盘吗?","安全提示:","我已了解",0);
 				// A result of 1 means the user confirmed. The check state is set explicitly in
 				// both outcomes.
 				if(resType==1){
@@ -238,7 +238,7 @@ namespace AlleTo{
 			Thread queryT = new Thread(new ThreadStart(()=>TestNetWin()));
 			queryT.Start();
 			Boolean isConn=new TestNet().TestServer(rdpc.ip,rdpc.port);
-			Invoke(new Action(()=>CalteTix.loadingClose()));
+			Invoke(new Action(()=>Dialogs.loadingClose()));
 			queryT.Join();
 			if(!isConn){
 				MessageBox.Show("远程服务器连接失败\r\n1)请检查服务器IP是否正确\r\n2)请检查服务器端口是否正确\r\n3)请联系服务器托管方","提示:",MessageBoxButtons.OK,MessageBoxIcon.Warning);
@@ -280,7 +280,7 @@ namespace AlleTo{
 		delegate void Action();
 		void TestNetWin()
 		{
-			Invoke(new Action(()=>CalteTix.loadingShow("正在测试连接...")));
+			Invoke(new Action(()=>Dialogs.loadingShow("正在测试连接...")));
 		}
 		/// <summary>
 		/// The name is read from the registry cache first. If that fails, auth is the exe file name

@@ -95,11 +95,11 @@ public class ConnectTests
 	[Fact]
 	public void LoadingWindowStaysClosedWhenCloseComesFirst()
 	{
-		CalteTix.loadingClose();
-		CalteTix.loadingShow("正在测试连接...");
+		Dialogs.loadingClose();
+		Dialogs.loadingShow("正在测试连接...");
 		Assert.Empty(Application.OpenForms);
-		CalteTix.loadingShow("正在测试连接...");
-		CalteTix.loadingClose();
+		Dialogs.loadingShow("正在测试连接...");
+		Dialogs.loadingClose();
 		Assert.Empty(Application.OpenForms);
 	}
 }

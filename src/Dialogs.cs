@@ -4,7 +4,7 @@ namespace AlleTo{
 	/// <summary>
 	/// The program's message box and loading window. Both run on the UI thread.
 	/// </summary>
-	public static class CalteTix
+	public static class Dialogs
 	{
 		static Form loading;
 		static bool closedFirst;
