@@ -235,11 +235,11 @@ namespace AlleTo{
 				return;
 			}
 			// The loading dialog is shown from a second thread while TestServer blocks this one.
-			Thread queryT = new Thread(new ThreadStart(()=>TestNetWin()));
-			queryT.Start();
+			Thread loadingT = new Thread(new ThreadStart(()=>TestNetWin()));
+			loadingT.Start();
 			Boolean isConn=new TestNet().TestServer(rdpc.ip,rdpc.port);
 			Invoke(new Action(()=>Dialogs.loadingClose()));
-			queryT.Join();
+			loadingT.Join();
 			if(!isConn){
 				MessageBox.Show("远程服务器连接失败\r\n1)请检查服务器IP是否正确\r\n2)请检查服务器端口是否正确\r\n3)请联系服务器托管方","提示:",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return;
